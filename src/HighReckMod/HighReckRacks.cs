@@ -116,8 +116,8 @@ namespace Eco.Mods.TechTree
                 var location = Eco.World.World.GetRandomLandPos() + Vector3i.Down * 24;
                 location.SpiralOutXZIter(ArtefaktsSize).ForEach(x =>
                 {
-                    var log2 = Math.Min(6, 7.2f - WorldPosition3i.Distance(x, location));
-                    for (var j = 0; j < log2; j++)
+                    var height = Math.Min(6, 7.2f - WorldPosition3i.Distance(x, location));
+                    for (var j = 0; j < height; j++)
                     {
                         if (!Eco.World.World.GetBlock(x + Vector3i.Up * j).Is<Impenetrable>())
                         {
