@@ -129,7 +129,7 @@ namespace Eco.Mods.TechTree
                         }
                     }
                 });
-                WorldObjectDebugUtil.Spawn("HighReckArtObject", null, (Vector3i)location);
+                WorldObjectDebugUtil.Spawn("HighReckArtObject", null, location);
             }
         }
     }
@@ -152,8 +152,7 @@ namespace Eco.Mods.TechTree
 
         protected override void Initialize()
         {
-            var ctr = new HighReckModC();
-            var config = ctr.ReadConfig();
+            var config = new HighReckModC().ReadConfig();
 
             var storage = this.GetComponent<PublicStorageComponent>();
             storage.Initialize(config.taldavioReckSlots);
@@ -216,8 +215,7 @@ namespace Eco.Mods.TechTree
 
         protected override void Initialize()
         {
-            var ctr = new HighReckModC();
-            var config = ctr.ReadConfig();
+            var config = new HighReckModC().ReadConfig();
 
             var storage = this.GetComponent<PublicStorageComponent>();
             storage.Initialize(config.taldavioReckSlots);
@@ -280,8 +278,7 @@ namespace Eco.Mods.TechTree
 
         protected override void Initialize()
         {
-            var ctr = new HighReckModC();
-            var config = ctr.ReadConfig();
+            var config = new HighReckModC().ReadConfig();
 
             var storage = this.GetComponent<PublicStorageComponent>();
             storage.Initialize(config.taldavioReckSlots);
@@ -345,8 +342,7 @@ namespace Eco.Mods.TechTree
 
         protected override void Initialize()
         {
-            var ctr = new HighReckModC();
-            var config = ctr.ReadConfig();
+            var config = new HighReckModC().ReadConfig();
 
             var storage = this.GetComponent<PublicStorageComponent>();
             storage.Initialize(config.taldavioReckSlots);
@@ -409,8 +405,7 @@ namespace Eco.Mods.TechTree
 
         protected override void Initialize()
         {
-            var ctr = new HighReckModC();
-            var config = ctr.ReadConfig();
+            var config = new HighReckModC().ReadConfig();
 
             var storage = this.GetComponent<PublicStorageComponent>();
             storage.Initialize(config.taldavioReckSlots);
@@ -446,8 +441,7 @@ namespace Eco.Mods.TechTree
 
         protected override void Initialize()
         {
-            var ctr = new HighReckModC();
-            var config = ctr.ReadConfig();
+            var config = new HighReckModC().ReadConfig();
 
             var storage = this.GetComponent<PublicStorageComponent>();
             storage.Initialize(config.taldavioReckSlots);

@@ -57,14 +57,13 @@ namespace Eco.Mods.TechTree {
 
         public HighReckModSettingsData ReadConfig()
         {
-            HighReckModSettingsData settings = new HighReckModSettingsData
+            return new HighReckModSettingsData
             {
                 /*HighReckMod Settings*/
                 taldavioReckSlots = 80,
                 taldavioReckWeight = 10000,                
             
             };
-            return settings;
         }
     }
 }
