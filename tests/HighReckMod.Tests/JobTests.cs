@@ -1,4 +1,4 @@
-// The mod's jobs J1-J7 (../shared/JOBS.md), run as the Eco server runs them, on the stand-in in stubs/Eco.
+// The mod's jobs, run as the Eco server runs them, on the stand-in in stubs/Eco.
 using System;
 using System.IO;
 using System.Linq;
